@@ -21,7 +21,7 @@ public static class Host
         Application.quitting += onQuit;
         SceneManager.LoadScene(0);
         var laidOut = -1;
-        var ui = new GameObject();
+        GameObject ui = null;
         var cars = new List<dynamic>();
         string line;
         while (true)
