@@ -83,6 +83,7 @@ public static class Host
         dynamic script = car.AddComponent<T>();
         script.rb = car.AddComponent<Rigidbody>();
         script.Force = 80;
+        script.MaxSpeed = 40;
         script.LessSpeed = -40;
         script.TurnRate = 40;
         car.SendMessage("Start");

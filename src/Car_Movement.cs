@@ -48,13 +48,13 @@ public class Car_Movement : MonoBehaviour
         {
             rb.AddTorque(transform.up * -1 * TurnRate * Time.deltaTime, ForceMode.Acceleration);
         }
-        // A speed of exactly 40 leaves Maxed unchanged, so the cap state holds from the previous
-        // frame.
-        if (Speed > 40)
+        // A speed of exactly MaxSpeed leaves Maxed unchanged, so the cap state holds from the
+        // previous frame.
+        if (Speed > MaxSpeed)
         {
             Maxed = true;
         }
-        if (Speed < 40)
+        if (Speed < MaxSpeed)
         {
             Maxed = false;
         }

@@ -21,8 +21,8 @@ public class Car_Movement_Solo : MonoBehaviour
         Speed = rb.linearVelocity.magnitude;
         if (Input.GetKey(KeyCode.UpArrow))
         {
-            // Acceleration stops only once Maxed is set below, so speed can pass 40 within a frame
-            // before the cap applies.
+            // Acceleration stops only once Maxed is set below, so speed can pass MaxSpeed within a
+            // frame before the cap applies.
             if (Maxed == false)
             {
                 rb.AddForce(transform.forward * Force * Time.deltaTime, ForceMode.VelocityChange);
@@ -42,11 +42,11 @@ public class Car_Movement_Solo : MonoBehaviour
         {
             rb.AddTorque(transform.up * -1 * TurnRate * Time.deltaTime, ForceMode.Acceleration);
         }
-        if (Speed > 40)
+        if (Speed > MaxSpeed)
         {
             Maxed = true;
         }
-        if (Speed < 40)
+        if (Speed < MaxSpeed)
         {
             Maxed = false;
         }

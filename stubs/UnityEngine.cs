@@ -1,5 +1,5 @@
-// Stand-in for the Unity engine, which hosts the game and is not rebuilt: only the members that
-// src/ and example/Host.cs call. Forces change velocities at once; there is no physics step.
+// Stand-in for the Unity engine: only the members that src/ and example/Host.cs call.
+// Forces change velocities at once; there is no physics step.
 using System;
 using System.Linq;
 using System.Collections.Generic;
